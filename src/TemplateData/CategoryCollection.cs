@@ -1,0 +1,46 @@
+namespace Qualeno.DataSource.TemplateData
+{
+    using System;
+    using System.Collections.ObjectModel;
+    using System.Reflection;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+
+    [DefaultMember("Item")]
+    public partial class CategoryCollection : ObservableCollection<ICategory>, IDisposable
+    {
+        /// <summary>
+        /// Starts empty; categories are added through the observable collection's own methods.
+        /// </summary>
+        public CategoryCollection()
+        {
+        }
+
+        private void ReleaseUnmanagedResources()
+        {
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+        {
+            // True means the call came from Dispose(), so managed resources are released.
+            // Otherwise only unmanaged ones are released.
+            if (e)
+            {
+                this.ReleaseManagedResources();
+            }
+            else
+            {
+                this.ReleaseUnmanagedResources();
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            // Cleanup has already run here, so the finalizer is not needed.
+            GC.SuppressFinalize(this);
+        }
+    }
+}
