@@ -34,6 +34,15 @@ namespace Qualeno.DataSource.ProjectData
         private bool m_IsAvailablePath;
         private bool m_IsNvJPS;
 
+        /// <summary>
+        /// Starts with its own Uuid and an empty range collection for callers to add ranges to.
+        /// </summary>
+        public Material()
+        {
+            this.m_Uuid = new TUuid();
+            this.m_RangeCollection = new ObservableCollection<IRange>();
+        }
+
         public string Filename
         {
             get
@@ -387,6 +396,18 @@ namespace Qualeno.DataSource.ProjectData
         public void SetIsNvJPS([MarshalAs(UnmanagedType.U1)] bool bIsNvJPS)
         {
             this.m_IsNvJPS = bIsNvJPS;
+        }
+
+        /// <summary>
+        /// Empties the range collection and the priority list.
+        /// </summary>
+        private void ReleaseResources()
+        {
+            this.m_RangeCollection.Clear();
+            if (null != this.m_PriorityList)
+            {
+                this.m_PriorityList.Clear();
+            }
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -360,6 +360,20 @@ namespace Qualeno.DataSource.ProjectData
         /// </summary>
         UInt64 BeginPoint { get; }
     }
+
+    /// <summary>
+    /// Interface ILoadEventArgs <see cref="ILoadEventArgs"/>
+    /// </summary>
+    public interface ILoadEventArgs
+    {
+    }
+
+    /// <summary>
+    /// Interface IAnchorPoint <see cref="IAnchorPoint"/>
+    /// </summary>
+    public interface IAnchorPoint
+    {
+    }
     #endregion
 
     #region Interface For Clip

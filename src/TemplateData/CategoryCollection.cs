@@ -17,6 +17,18 @@ namespace Qualeno.DataSource.TemplateData
         {
         }
 
+        /// <summary>
+        /// Disposes each category held here, then empties the collection.
+        /// </summary>
+        private void ReleaseManagedResources()
+        {
+            foreach (ICategory category in this)
+            {
+                category.Dispose();
+            }
+            this.Clear();
+        }
+
         private void ReleaseUnmanagedResources()
         {
         }
