@@ -9,7 +9,7 @@ namespace Qualeno.DataSource.ProjectData
     [System.Reflection.DefaultMember("Item")]
     public abstract class ITimeline : ObservableCollection<ISource>, IDisposable
     {
-        private readonly TUuid m_Uuid;
+        private readonly TUuid m_Uuid = new TUuid();
 
         public abstract string ProjectId { get; }
         public abstract TimelineExportTypeEnum ExportType { get; set; }

@@ -11,7 +11,7 @@ namespace Qualeno.DataSource.TemplateData
     [System.Reflection.DefaultMember("Item")]
     public class Template : ITemplate
     {
-        private readonly TUuid m_Uuid;              // uuid
+        private readonly TUuid m_Uuid = new TUuid(); // uuid
         private string m_Name;                      // 模板名
         private string m_Id;                        // 模板Id
         private string m_CategoryId;                // 所属模板分类Id

@@ -16,7 +16,7 @@ namespace Qualeno.DataSource.TemplateData
         private string m_Font;
         private string m_FontDefault;
         private string m_Id;
-        private readonly TUuid m_Uuid;
+        private readonly TUuid m_Uuid = new TUuid();
 
         private bool m_IsUsed;                       //主播需要使用的标题
         // 字幕属性
@@ -393,8 +393,7 @@ namespace Qualeno.DataSource.TemplateData
         public virtual bool DefaultIsItalic { get { return m_IsItalicDefault; } set { m_IsItalicDefault = value; } }
 
         /// <summary>
-        /// No equality check, so every assignment notifies; the event carries the inverse of the
-        /// stored value.
+        /// No equality check, so every assignment notifies with the new value.
         /// </summary>
         public virtual bool IsOver
         {
@@ -405,16 +404,15 @@ namespace Qualeno.DataSource.TemplateData
                 if (null != m_PropertyChanged)
                 {
                     QualenoPropertyChangedArgs e = new QualenoPropertyChangedArgs("IsOver");
-                    e.Value = !value;
+                    e.Value = value;
                     m_PropertyChanged(this, e);
                 }
             }
         }
         /// <summary>
-        /// Stores the inverse of what is assigned, so reading it back after setting true gives
-        /// false.
+        /// Stores what is assigned, silently like the other Default values.
         /// </summary>
-        public virtual bool DefaultIsOver { get { return m_IsOverDefault; } set { m_IsOverDefault = !value;} }
+        public virtual bool DefaultIsOver { get { return m_IsOverDefault; } set { m_IsOverDefault = value;} }
 
         /// <summary>
         /// Created on first read, so this never returns null and callers can write the points in
