@@ -27,17 +27,19 @@ namespace Qualeno.DataSource.TemplateData
         #region INotifyPropertyChanged 成员
         /// <summary>
         /// Explicit event, so only code holding an INotifyPropertyChanged reference can subscribe;
-        /// subclasses raise it through m_PropertyChanged.
+        /// subclasses raise it through m_PropertyChanged, and the collection's own Count and Item[] changes reach it too.
         /// </summary>
         event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
         {
             add
             {
                 m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Combine(m_PropertyChanged, value);
+                PropertyChanged += value;
             }
             remove
             {
                 m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Remove(m_PropertyChanged, value);
+                PropertyChanged -= value;
             }
         }
         #endregion
