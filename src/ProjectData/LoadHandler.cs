@@ -24,13 +24,11 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnLoadStart(object value0, ILoadEventArgs value1)
+		protected void raise_m_OnLoadStart(object Sender, ILoadEventArgs Param)
 		{
-			// Reading the delegate into a local keeps the null check and the call on the same
-			// snapshot. An exception from a handler stops the remaining handlers and reaches the
-			// caller.
-			LoadStartHandler loadStartHandler = m_OnLoadStart;
-			loadStartHandler?.Invoke(value0, value1);
+			// ?. reads the delegate once, so the null check and the call use the same snapshot.
+			// An exception from a handler stops the remaining handlers and reaches the caller.
+			m_OnLoadStart?.Invoke(Sender, Param);
 		}
 
 		/// <summary>
@@ -38,8 +36,7 @@ namespace Qualeno.DataSource.ProjectData
 		/// </summary>
 		public void raise_OnLoadStart(object Sender, ILoadEventArgs Param)
 		{
-			LoadStartHandler loadStartHandler = m_OnLoadStart;
-			loadStartHandler?.Invoke(this, Param);
+			m_OnLoadStart?.Invoke(this, Param);
 		}
 
 		private event LoadEndHandler m_OnLoadEnd;
@@ -56,16 +53,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnLoadEnd(object value0, ILoadEventArgs value1)
+		protected void raise_m_OnLoadEnd(object Sender, ILoadEventArgs Param)
 		{
-			LoadEndHandler loadEndHandler = m_OnLoadEnd;
-			loadEndHandler?.Invoke(value0, value1);
+			m_OnLoadEnd?.Invoke(Sender, Param);
 		}
 
 		public void raise_OnLoadEnd(object Sender, ILoadEventArgs Param)
 		{
-			LoadEndHandler loadEndHandler = m_OnLoadEnd;
-			loadEndHandler?.Invoke(this, Param);
+			m_OnLoadEnd?.Invoke(this, Param);
 		}
 
 		private event LoadingHandler m_OnLoading;
@@ -82,16 +77,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnLoading(object value0, ILoadEventArgs value1)
+		protected void raise_m_OnLoading(object Sender, ILoadEventArgs Param)
 		{
-			LoadingHandler loadingHandler = m_OnLoading;
-			loadingHandler?.Invoke(value0, value1);
+			m_OnLoading?.Invoke(Sender, Param);
 		}
 
 		public void raise_OnLoading(object Sender, ILoadEventArgs Param)
 		{
-			LoadingHandler loadingHandler = m_OnLoading;
-			loadingHandler?.Invoke(this, Param);
+			m_OnLoading?.Invoke(this, Param);
 		}
 
 		private event LoadCancelHandler m_OnLoadCanceled;
@@ -111,16 +104,14 @@ namespace Qualeno.DataSource.ProjectData
 		/// <summary>
 		/// Cancel and resume carry only the sender, with no event arguments.
 		/// </summary>
-		protected void raise_m_OnLoadCanceled(object value0)
+		protected void raise_m_OnLoadCanceled(object Sender)
 		{
-			LoadCancelHandler loadCancelHandler = m_OnLoadCanceled;
-			loadCancelHandler?.Invoke(value0);
+			m_OnLoadCanceled?.Invoke(Sender);
 		}
 
 		public void raise_OnLoadCanceled(object Sender)
 		{
-			LoadCancelHandler loadCancelHandler = m_OnLoadCanceled;
-			loadCancelHandler?.Invoke(this);
+			m_OnLoadCanceled?.Invoke(this);
 		}
 
 		private event LoadSuspendHandler m_OnLoadSuspend;
@@ -141,16 +132,14 @@ namespace Qualeno.DataSource.ProjectData
 		/// Suspend passes IShakeEventArgs, while the other load events pass ILoadEventArgs, so its
 		/// handlers receive the shake argument type.
 		/// </summary>
-		protected void raise_m_OnLoadSuspend(object value0, IShakeEventArgs value1)
+		protected void raise_m_OnLoadSuspend(object Sender, IShakeEventArgs Param)
 		{
-			LoadSuspendHandler loadSuspendHandler = m_OnLoadSuspend;
-			loadSuspendHandler?.Invoke(value0, value1);
+			m_OnLoadSuspend?.Invoke(Sender, Param);
 		}
 
 		public void raise_OnLoadSuspend(object Sender, IShakeEventArgs Param)
 		{
-			LoadSuspendHandler loadSuspendHandler = m_OnLoadSuspend;
-			loadSuspendHandler?.Invoke(this, Param);
+			m_OnLoadSuspend?.Invoke(this, Param);
 		}
 
 		private event LoadResumeHandler m_OnLoadResume;
@@ -167,16 +156,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnLoadResume(object value0)
+		protected void raise_m_OnLoadResume(object Sender)
 		{
-			LoadResumeHandler loadResumeHandler = m_OnLoadResume;
-			loadResumeHandler?.Invoke(value0);
+			m_OnLoadResume?.Invoke(Sender);
 		}
 
 		public void raise_OnLoadResume(object Sender)
 		{
-			LoadResumeHandler loadResumeHandler = m_OnLoadResume;
-			loadResumeHandler?.Invoke(this);
+			m_OnLoadResume?.Invoke(this);
 		}
 
 		private event LoadErrorHandler m_OnLoadError;
@@ -193,16 +180,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnLoadError(object value0, ILoadEventArgs value1)
+		protected void raise_m_OnLoadError(object Sender, ILoadEventArgs Param)
 		{
-			LoadErrorHandler loadErrorHandler = m_OnLoadError;
-			loadErrorHandler?.Invoke(value0, value1);
+			m_OnLoadError?.Invoke(Sender, Param);
 		}
 
 		public void raise_OnLoadError(object Sender, ILoadEventArgs Param)
 		{
-			LoadErrorHandler loadErrorHandler = m_OnLoadError;
-			loadErrorHandler?.Invoke(this, Param);
+			m_OnLoadError?.Invoke(this, Param);
 		}
 
 		private event LoadTimelineStartHandler m_OnLoadTimelineStart;
@@ -219,16 +204,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnLoadTimelineStart(object value0, ILoadEventArgs value1)
+		protected void raise_m_OnLoadTimelineStart(object Sender, ILoadEventArgs Param)
 		{
-			LoadTimelineStartHandler loadTimelineStartHandler = m_OnLoadTimelineStart;
-			loadTimelineStartHandler?.Invoke(value0, value1);
+			m_OnLoadTimelineStart?.Invoke(Sender, Param);
 		}
 
 		public void raise_OnLoadTimelineStart(object Sender, ILoadEventArgs Param)
 		{
-			LoadTimelineStartHandler loadTimelineStartHandler = m_OnLoadTimelineStart;
-			loadTimelineStartHandler?.Invoke(this, Param);
+			m_OnLoadTimelineStart?.Invoke(this, Param);
 		}
 
 		private event LoadTimelineEndHandler m_OnLoadTimelineEnd;
@@ -245,16 +228,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnLoadTimelineEnd(object value0, ILoadEventArgs value1)
+		protected void raise_m_OnLoadTimelineEnd(object Sender, ILoadEventArgs Param)
 		{
-			LoadTimelineEndHandler loadTimelineEndHandler = m_OnLoadTimelineEnd;
-			loadTimelineEndHandler?.Invoke(value0, value1);
+			m_OnLoadTimelineEnd?.Invoke(Sender, Param);
 		}
 
 		public void raise_OnLoadTimelineEnd(object Sender, ILoadEventArgs Param)
 		{
-			LoadTimelineEndHandler loadTimelineEndHandler = m_OnLoadTimelineEnd;
-			loadTimelineEndHandler?.Invoke(this, Param);
+			m_OnLoadTimelineEnd?.Invoke(this, Param);
 		}
 
 		/// <summary>

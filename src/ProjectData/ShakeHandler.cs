@@ -28,13 +28,12 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnShakeError(object value0, IShakeEventArgs value1)
+		protected void raise_m_OnShakeError(object Sender, IShakeEventArgs Param)
 		{
-			// Copying the delegate first means a handler removed on another thread between the
+			// ?. reads the delegate once, so a handler removed on another thread between the
 			// check and the call cannot cause a null reference. If one handler throws, later
 			// handlers do not run.
-			ShakeErrorHandler shakeErrorHandler = m_OnShakeError;
-			shakeErrorHandler?.Invoke(value0, value1);
+			m_OnShakeError?.Invoke(Sender, Param);
 		}
 
 		/// <summary>
@@ -42,8 +41,7 @@ namespace Qualeno.DataSource.ProjectData
 		/// </summary>
 		public void raise_OnShakeError(object Sender, IShakeEventArgs Param)
 		{
-			ShakeErrorHandler shakeErrorHandler = m_OnShakeError;
-			shakeErrorHandler?.Invoke(this, Param);
+			m_OnShakeError?.Invoke(this, Param);
 		}
 
 		private event ShakeStartHandler m_OnShakeStart;
@@ -60,10 +58,9 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnShakeStart(object value0, IShakeEventArgs value1, ValueType value2)
+		protected void raise_m_OnShakeStart(object Sender, IShakeEventArgs Param, ValueType IsCancel)
 		{
-			ShakeStartHandler shakeStartHandler = m_OnShakeStart;
-			shakeStartHandler?.Invoke(value0, value1, value2);
+			m_OnShakeStart?.Invoke(Sender, Param, IsCancel);
 		}
 
 		/// <summary>
@@ -72,8 +69,7 @@ namespace Qualeno.DataSource.ProjectData
 		/// </summary>
 		public void raise_OnShakeStart(object Sender, IShakeEventArgs Param, [Out] ValueType IsCancel)
 		{
-			ShakeStartHandler shakeStartHandler = m_OnShakeStart;
-			shakeStartHandler?.Invoke(this, Param, IsCancel);
+			m_OnShakeStart?.Invoke(this, Param, IsCancel);
 		}
 
 		private event ShakeEndHandler m_OnShakeEnd;
@@ -90,16 +86,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnShakeEnd(object value0, IShakeEventArgs value1)
+		protected void raise_m_OnShakeEnd(object Sender, IShakeEventArgs Param)
 		{
-			ShakeEndHandler shakeEndHandler = m_OnShakeEnd;
-			shakeEndHandler?.Invoke(value0, value1);
+			m_OnShakeEnd?.Invoke(Sender, Param);
 		}
 
 		public void raise_OnShakeEnd(object Sender, IShakeEventArgs Param)
 		{
-			ShakeEndHandler shakeEndHandler = m_OnShakeEnd;
-			shakeEndHandler?.Invoke(this, Param);
+			m_OnShakeEnd?.Invoke(this, Param);
 		}
 
 		private event ShakingHandler m_OnShaking;
@@ -116,16 +110,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnShaking(object value0, IShakeEventArgs value1, ValueType value2)
+		protected void raise_m_OnShaking(object Sender, IShakeEventArgs Param, ValueType IsCancel)
 		{
-			ShakingHandler shakingHandler = m_OnShaking;
-			shakingHandler?.Invoke(value0, value1, value2);
+			m_OnShaking?.Invoke(Sender, Param, IsCancel);
 		}
 
 		public void raise_OnShaking(object Sender, IShakeEventArgs Param, [Out] ValueType IsCancel)
 		{
-			ShakingHandler shakingHandler = m_OnShaking;
-			shakingHandler?.Invoke(this, Param, IsCancel);
+			m_OnShaking?.Invoke(this, Param, IsCancel);
 		}
 
 		private event ShakeCanceledHandler m_OnShakeCanceled;
@@ -142,16 +134,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnShakeCanceled(object value0)
+		protected void raise_m_OnShakeCanceled(object Sender)
 		{
-			ShakeCanceledHandler shakeCanceledHandler = m_OnShakeCanceled;
-			shakeCanceledHandler?.Invoke(value0);
+			m_OnShakeCanceled?.Invoke(Sender);
 		}
 
 		public void raise_OnShakeCanceled(object Sender)
 		{
-			ShakeCanceledHandler shakeCanceledHandler = m_OnShakeCanceled;
-			shakeCanceledHandler?.Invoke(this);
+			m_OnShakeCanceled?.Invoke(this);
 		}
 
 		private event ShakeSuspendHandler m_OnShakeSuspend;
@@ -168,16 +158,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnShakeSuspend(object value0, IShakeEventArgs value1)
+		protected void raise_m_OnShakeSuspend(object Sender, IShakeEventArgs Param)
 		{
-			ShakeSuspendHandler shakeSuspendHandler = m_OnShakeSuspend;
-			shakeSuspendHandler?.Invoke(value0, value1);
+			m_OnShakeSuspend?.Invoke(Sender, Param);
 		}
 
 		public void raise_OnShakeSuspend(object Sender, IShakeEventArgs Param)
 		{
-			ShakeSuspendHandler shakeSuspendHandler = m_OnShakeSuspend;
-			shakeSuspendHandler?.Invoke(this, Param);
+			m_OnShakeSuspend?.Invoke(this, Param);
 		}
 
 		private event ShakeResumeHandler m_OnShakeResume;
@@ -194,16 +182,14 @@ namespace Qualeno.DataSource.ProjectData
 			}
 		}
 
-		protected void raise_m_OnShakeResume(object value0)
+		protected void raise_m_OnShakeResume(object Sender)
 		{
-			ShakeResumeHandler shakeResumeHandler = m_OnShakeResume;
-			shakeResumeHandler?.Invoke(value0);
+			m_OnShakeResume?.Invoke(Sender);
 		}
 
 		public void raise_OnShakeResume(object Sender)
 		{
-			ShakeResumeHandler shakeResumeHandler = m_OnShakeResume;
-			shakeResumeHandler?.Invoke(this);
+			m_OnShakeResume?.Invoke(this);
 		}
 
 		protected void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
