@@ -49,7 +49,7 @@ namespace Qualeno.DataSource
         /// <summary>
         /// Empty here; subclasses override it to release what they own.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool e)
+        protected virtual void Dispose(bool disposing)
         {
         }
         public void Dispose()

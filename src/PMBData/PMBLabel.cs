@@ -87,7 +87,7 @@ namespace Qualeno.DataSource.PMBData
         }
         #endregion
         //Implement IDisposable
-        protected void Dispose(Boolean e)
+        protected void Dispose(Boolean disposing)
         {
         }
 

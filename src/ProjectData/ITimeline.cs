@@ -20,9 +20,9 @@ namespace Qualeno.DataSource.ProjectData
         /// <summary>
         /// The Uuid is disposed only on an explicit Dispose, never from a finalizer path.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool e)
+        protected virtual void Dispose(bool disposing)
         {
-            if (e)
+            if (disposing)
             {
                 ((IDisposable)m_Uuid).Dispose();
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace Qualeno.DataSource.ProjectData
 {
@@ -240,10 +239,9 @@ namespace Qualeno.DataSource.ProjectData
 
 		/// <summary>
 		/// Dispose(true) releases nothing and leaves every subscription attached, so events can
-		/// still be raised after disposal. U1 only affects how the flag is marshalled across an
-		/// interop boundary.
+		/// still be raised after disposal.
 		/// </summary>
-		protected void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+		protected void Dispose(bool disposing)
 		{
 		}
 
@@ -253,7 +251,7 @@ namespace Qualeno.DataSource.ProjectData
 		/// </summary>
 		public void Dispose()
 		{
-			Dispose(e: true);
+			Dispose(true);
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -3,8 +3,6 @@ namespace Qualeno.DataSource.ProjectData
     using System;
     using System.Collections;
     using System.Collections.ObjectModel;
-    using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
 
     public sealed partial class Material : PropertyChanged, IMaterial
     {
@@ -156,12 +154,10 @@ namespace Qualeno.DataSource.ProjectData
 
         public bool IsSourceMaterial
         {
-            [return: MarshalAs(UnmanagedType.U1)]
             get
             {
                 return this.m_IsSourceMaterial;
             }
-            [param: MarshalAs(UnmanagedType.U1)]
             set
             {
                 this.m_IsSourceMaterial = value;
@@ -350,7 +346,6 @@ namespace Qualeno.DataSource.ProjectData
 
         public bool IsOriginal3D
         {
-            [return: MarshalAs(UnmanagedType.U1)]
             get
             {
                 return this.m_IsOriginal3D;
@@ -359,12 +354,10 @@ namespace Qualeno.DataSource.ProjectData
 
         public bool IsAvailablePath
         {
-            [return: MarshalAs(UnmanagedType.U1)]
             get
             {
                 return this.m_IsAvailablePath;
             }
-            [param: MarshalAs(UnmanagedType.U1)]
             set
             {
                 this.m_IsAvailablePath = value;
@@ -373,7 +366,6 @@ namespace Qualeno.DataSource.ProjectData
 
         public bool IsNvJPS
         {
-            [return: MarshalAs(UnmanagedType.U1)]
             get
             {
                 return this.m_IsNvJPS;
@@ -384,7 +376,7 @@ namespace Qualeno.DataSource.ProjectData
         /// IsOriginal3D has no setter, so it can only be changed through this method. No change
         /// notification is raised.
         /// </summary>
-        public void SetIsOriginal3D([MarshalAs(UnmanagedType.U1)] bool bIsOriginal3D)
+        public void SetIsOriginal3D(bool bIsOriginal3D)
         {
             this.m_IsOriginal3D = bIsOriginal3D;
         }
@@ -393,7 +385,7 @@ namespace Qualeno.DataSource.ProjectData
         /// Like SetIsOriginal3D, this is the only way to change IsNvJPS, and it raises no
         /// notification.
         /// </summary>
-        public void SetIsNvJPS([MarshalAs(UnmanagedType.U1)] bool bIsNvJPS)
+        public void SetIsNvJPS(bool bIsNvJPS)
         {
             this.m_IsNvJPS = bIsNvJPS;
         }
@@ -410,12 +402,11 @@ namespace Qualeno.DataSource.ProjectData
             }
         }
 
-        [HandleProcessCorruptedStateExceptions]
-        protected sealed override void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+        protected sealed override void Dispose(bool disposing)
         {
             // The nested finally blocks make each later step run even if an earlier one throws.
             // The order is: this object's resources, then the base class, then the identifier.
-            if (e)
+            if (disposing)
             {
                 try
                 {

@@ -1,7 +1,6 @@
 namespace Qualeno.DataSource.ProjectData
 {
   using System;
-  using System.Runtime.InteropServices;
   using System.Security;
   using System.Security.Permissions;
   using System.IO.MemoryMappedFiles;
@@ -96,7 +95,7 @@ namespace Qualeno.DataSource.ProjectData
       set { m_CoverArt = value; }
     }
 
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+    protected void Dispose(bool disposing)
     {
     }
 

@@ -192,13 +192,13 @@ namespace Qualeno.DataSource.ProjectData
 			m_OnShakeResume?.Invoke(this);
 		}
 
-		protected void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+		protected void Dispose(bool disposing)
 		{
 		}
 
 		public void Dispose()
 		{
-			Dispose(e: true);
+			Dispose(true);
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -4,8 +4,6 @@ namespace Qualeno.DataSource.TemplateData
     using System.Collections.ObjectModel;
     using System.Reflection;
     using System.Runtime.CompilerServices;
-    using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
 
     [DefaultMember("Item")]
     public partial class CategoryCollection : ObservableCollection<ICategory>, IDisposable
@@ -33,12 +31,11 @@ namespace Qualeno.DataSource.TemplateData
         {
         }
 
-        [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+        protected virtual void Dispose(bool disposing)
         {
             // True means the call came from Dispose(), so managed resources are released.
             // Otherwise only unmanaged ones are released.
-            if (e)
+            if (disposing)
             {
                 this.ReleaseManagedResources();
             }

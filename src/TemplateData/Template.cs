@@ -213,10 +213,10 @@ namespace Qualeno.DataSource.TemplateData
                 alias((object)this, e);
             }
         }
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool e)
+        protected override void Dispose(bool disposing)
         {
             // The finally makes the Uuid get disposed even if the base Dispose throws.
-            if (e)
+            if (disposing)
             {
                 try
                 {

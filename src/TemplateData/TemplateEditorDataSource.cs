@@ -99,7 +99,7 @@ namespace Qualeno.DataSource.TemplateData
 
         public abstract string ThumbnailPath { get; set; }
 
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool e)
+        protected virtual void Dispose(bool disposing)
         {
         }
 
@@ -125,7 +125,7 @@ namespace Qualeno.DataSource.TemplateData
         {
         }
 
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool e)
+        protected virtual void Dispose(bool disposing)
         {
         }
         public void Dispose()

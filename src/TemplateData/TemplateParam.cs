@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 namespace Qualeno.DataSource.TemplateData
 {
     /// <summary>
@@ -53,7 +52,7 @@ namespace Qualeno.DataSource.TemplateData
         /// <summary>
         /// Holds no resources; kept so subclasses can override it.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool e)
+        protected virtual void Dispose(bool disposing)
         {
         }
         #region IDisposable 成员

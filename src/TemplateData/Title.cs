@@ -492,9 +492,9 @@ namespace Qualeno.DataSource.TemplateData
         /// <summary>
         /// The Uuid is disposed only for an explicit Dispose, not from a finalizer.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool e)
+        protected virtual void Dispose(bool disposing)
         {
-            if (e)
+            if (disposing)
             {
                 ((IDisposable)m_Uuid).Dispose();
             }

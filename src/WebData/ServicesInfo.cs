@@ -2,7 +2,6 @@ namespace Qualeno.DataSource.WebData
 {
     using System;
     using System.Collections.Generic;
-    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Plain holder of one sharing service's settings and limits; it owns no unmanaged resources,
@@ -132,14 +131,10 @@ namespace Qualeno.DataSource.WebData
 
         public bool SupportWide
         {
-            // Marshals the flag as a single byte, as 0 or 1, rather than the default 4-byte Win32
-            // BOOL.
-            [return: MarshalAs(UnmanagedType.U1)]
             get
             {
                 return this.m_SupportWide;
             }
-            [param: MarshalAs(UnmanagedType.U1)]
             set
             {
                 this.m_SupportWide = value;
@@ -202,7 +197,7 @@ namespace Qualeno.DataSource.WebData
         /// <summary>
         /// Empty because no field needs releasing; the flag is ignored.
         /// </summary>
-        protected void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+        protected void Dispose(bool disposing)
         {
         }
 
