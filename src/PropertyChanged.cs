@@ -33,7 +33,6 @@ namespace Qualeno.DataSource
         }
 
         #endregion
-        // Methods
         protected virtual void Fire_PropertyChanged(string Key, object Value)
         {
             // No args object is built when no handler is attached.

@@ -28,8 +28,8 @@ namespace Qualeno.DataSource.PMBData
             m_DateTime = null;
             // -1.0 is also a real coordinate, so this default cannot be told apart from a point
             // that really lies at -1.0.
-            m_Longitude = (-1.0);
-            m_Latitude = (-1.0);
+            m_Longitude = -1.0;
+            m_Latitude = -1.0;
             m_MapDatum = null;
         }
 

@@ -82,7 +82,7 @@ namespace Qualeno.DataSource.PMBData
                 {
                     m_ChildLabelList = new List<IPMBLabel>();
                 }
-                return m_ChildLabelList; ;
+                return m_ChildLabelList;
             }
         }
         #endregion

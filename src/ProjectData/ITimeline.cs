@@ -24,7 +24,7 @@ namespace Qualeno.DataSource.ProjectData
         {
             if (disposing)
             {
-                ((IDisposable)m_Uuid).Dispose();
+                m_Uuid.Dispose();
             }
 
         }

@@ -420,7 +420,7 @@ namespace Qualeno.DataSource.ProjectData
                     }
                     finally
                     {
-                        ((IDisposable)this.m_Uuid).Dispose();
+                        this.m_Uuid.Dispose();
                     }
                 }
             }

@@ -1,9 +1,6 @@
 namespace Qualeno.DataSource.ProjectData
 {
   using System;
-  using System.Security;
-  using System.Security.Permissions;
-  using System.IO.MemoryMappedFiles;
 
   /// <summary>
   /// Holds one track's details; each setter stores whatever it is given, including null or empty

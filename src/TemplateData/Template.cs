@@ -205,12 +205,12 @@ namespace Qualeno.DataSource.TemplateData
 
             // Copied to a local so a handler removed between the check and the call cannot cause a
             // null call.
-            PropertyChangedEventHandler alias = m_PropertyChanged;
-            if (null != alias)
+            PropertyChangedEventHandler handler = m_PropertyChanged;
+            if (null != handler)
             {
                 QualenoPropertyChangedArgs e = new QualenoPropertyChangedArgs(Key);
                 e.Value = Value;
-                alias((object)this, e);
+                handler(this, e);
             }
         }
         protected override void Dispose(bool disposing)
@@ -224,7 +224,7 @@ namespace Qualeno.DataSource.TemplateData
                 }
                 finally
                 {
-                    ((IDisposable)m_Uuid).Dispose();
+                    m_Uuid.Dispose();
                 }
             }
             else

@@ -120,7 +120,6 @@ namespace Qualeno.DataSource.TemplateData
         public abstract string Name { get; }
         public abstract string Id { get; }
 
-        // Methods
         public ICategory()
         {
         }

@@ -496,7 +496,7 @@ namespace Qualeno.DataSource.TemplateData
         {
             if (disposing)
             {
-                ((IDisposable)m_Uuid).Dispose();
+                m_Uuid.Dispose();
             }
         }
         public void Dispose()
