@@ -27,7 +27,8 @@ namespace Qualeno.DataSource.TemplateData
         #region INotifyPropertyChanged 成员
         /// <summary>
         /// Explicit event, so only code holding an INotifyPropertyChanged reference can subscribe;
-        /// subclasses raise it through m_PropertyChanged, and the collection's own Count and Item[] changes reach it too.
+        /// subclasses raise it through m_PropertyChanged, and the collection's own Count and Item[]
+        /// changes reach it too.
         /// </summary>
         event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
         {
